@@ -1,0 +1,220 @@
+using EADProjectUpdated.Models;
+using System;
+using System.Web;
+using System.Web.Mvc;
+
+namespace EADProjectUpdated.Controllers
+{
+    public class HomeController : Controller
+    {
+        AdminInterface adminInterface;
+        public HomeController(AdminInterface ai)
+        {
+            adminInterface = ai;
+        }
+        public ActionResult RemoveStudent(Student obj)
+        {
+            adminInterface.RemoveStudent(obj);
+            return View();
+        }
+
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult Sad(Student obj)
+        {
+            HttpPostedFileBase f = Request.Files[0];
+            string fullpath = System.IO.Path.Combine(Server.MapPath("~/Images/"), System.IO.Path.GetFileName(f.FileName));
+            f.SaveAs(fullpath);
+            obj.City= f.FileName;
+            bool flag = false;
+            flag = adminInterface.AddStudent(obj);
+            if (flag)
+            {
+                return View("AddSubject");
+            }
+            else
+            {
+                return View("index");
+            }  
+        }
+        [ValidateAntiForgeryToken]
+        [HttpPost]
+        public ActionResult AddTeacher(Teacher obj)
+        {
+            if (ModelState.IsValid)
+            {
+                bool flag = false;
+                flag = adminInterface.AddTeacher(obj);
+                if (flag)
+                {
+                    return View("AddTeacher");
+                }
+                else
+                {
+                    return View("index");
+                }
+            }
+            else
+            {
+               return View("AddTeacher");
+            }
+
+
+
+           
+        }
+
+        [HttpPost]
+        public ActionResult TeacherLogin()
+        { 
+            Teacher teacherobj = new Teacher();
+            TeacherDAL dp = new TeacherDAL();
+            teacherobj.Name = Request["teachername"];
+            bool flag= dp.verify(teacherobj);
+            if(flag)
+            {
+                return View("TeacherIndex");
+            }
+           return View("Index");
+        }
+        [HttpPost]
+        public ActionResult AdminLogin()
+        {
+            Admin AdminObj = new Admin();
+            AdminObj.Name = Request["adminname"];
+            AdminObj.Password= Request["adminpass"];
+            bool flag = adminInterface.verify(AdminObj);
+            if (flag)
+            {
+
+                Session["aid"] = 1;
+                return View("AdminIndex");
+            }
+            return View("Index");
+        }
+        public ActionResult ViewStudent()
+        {
+            if (Equals(Session["aid"], 1))
+                return View("ViewStudent");
+
+            return RedirectToAction("index", "Home");
+        }
+        public JsonResult getStudent()
+        {
+            String rn = Request["u"];
+            Student st = adminInterface.getStudent(rn);
+            return Json(st, JsonRequestBehavior.AllowGet);
+        }
+
+        public ActionResult SRF()
+        {
+            if (Equals(Session["aid"], 1))
+                return View("SRF");
+
+            return RedirectToAction("index", "Home");
+        }
+        public ActionResult StudentUpdate(Student obj)
+        {
+            if (Equals(Session["aid"], 1))
+                return View("StudentUpdate");
+
+            return RedirectToAction("index", "Home");
+
+           
+        }
+        public ActionResult StudentUpdate1(Student obj)
+        {
+            adminInterface.UpdateStudent(obj);
+            return View("StudentUpdate");
+        }
+        public ActionResult RemoveTeacher(Teacher obj)
+        {
+            bool flag = adminInterface.RemoveTeacher(obj);
+            if (flag)
+            {
+                return View("RemoveTeacher");
+            }
+            else
+            {
+                return View("index");
+            }
+        }
+
+        public ActionResult AddTeacher()
+        {
+            if (Equals(Session["aid"], 1))
+                return View("AddTeacher");
+
+            return RedirectToAction("index", "Home");
+        }
+        public ActionResult TeacherUpdate(Teacher obj)
+        {
+            adminInterface.UpdateTeacher(obj);
+            return View("TeacherUpdate");
+        }
+        public ActionResult UpdateMarks()
+        {
+            if (Equals(Session["aid"], 1))
+                return View("UpdateMarks");
+
+            return RedirectToAction("index", "Home");
+        }
+        public ActionResult GenerateReport()
+        {
+            return View("GenerateReport");
+        }
+        public ActionResult ViewAttendance()
+        {
+            return View("ViewAttendance");
+        }
+        public ActionResult AttendanceOfStudents()
+        {
+            return View("AttendanceOfStudents");
+        }
+        public ActionResult Attendance()
+        {
+            return View("Attendance");
+        }
+        public ActionResult styledemo()
+        {
+            return View("styledemo");
+        }
+        public ActionResult AddSubject()
+        {
+            return View("AddSubject");
+        }
+        public ActionResult DropSubject()
+        {
+            return View("DropSubject");
+        }
+        public ActionResult ViewPersonalAttendance()
+        {
+            return View("ViewPersonalAttendance");
+        }
+        public ActionResult ViewMarksReport()
+        {
+            return View("ViewMarksReport");
+        }
+        public JsonResult checkUserName()
+        {
+
+            Student obj = new Student();
+            obj.Name = Request["u"];
+            StudentDAL sp = new StudentDAL();
+            bool flag=sp.checkUserName(obj);
+            if (flag)
+            {
+                return Json(true, JsonRequestBehavior.AllowGet);
+            }
+            else
+            {
+                return Json(false, JsonRequestBehavior.AllowGet);
+            }
+        }
+
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Web;
+
+namespace EADProjectUpdated.Models
+{
+    public interface TeacherInterface
+    {
+        Boolean verify(Teacher obj);
+    }
+}
