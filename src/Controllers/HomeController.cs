@@ -38,7 +38,7 @@ namespace EADProjectUpdated.Controllers
             }
             else
             {
-                return View("index");
+                return View("Index");
             }  
         }
         [ValidateAntiForgeryToken]
@@ -55,7 +55,7 @@ namespace EADProjectUpdated.Controllers
                 }
                 else
                 {
-                    return View("index");
+                    return View("Index");
                 }
             }
             else
@@ -140,7 +140,7 @@ namespace EADProjectUpdated.Controllers
             }
             else
             {
-                return View("index");
+                return View("Index");
             }
         }
 
