@@ -14,6 +14,8 @@ namespace EADProjectUpdated.Controllers
         }
         public ActionResult RemoveStudent(Student obj)
         {
+            if (!Equals(Session["aid"], 1))
+                return RedirectToAction("index", "Home");
             adminInterface.RemoveStudent(obj);
             return View();
         }
@@ -26,10 +28,16 @@ namespace EADProjectUpdated.Controllers
         [HttpPost]
         public ActionResult Sad(Student obj)
         {
+            if (!Equals(Session["aid"], 1))
+                return RedirectToAction("index", "Home");
             HttpPostedFileBase f = Request.Files[0];
-            string fullpath = System.IO.Path.Combine(Server.MapPath("~/Images/"), System.IO.Path.GetFileName(f.FileName));
+            string ext = System.IO.Path.GetExtension(f.FileName).ToLower();
+            if (Array.IndexOf(new[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp" }, ext) < 0)
+                return View("Index");
+            string name = Guid.NewGuid() + ext;
+            string fullpath = System.IO.Path.Combine(Server.MapPath("~/Images/"), name);
             f.SaveAs(fullpath);
-            obj.City= f.FileName;
+            obj.City= name;
             bool flag = false;
             flag = adminInterface.AddStudent(obj);
             if (flag)
@@ -103,8 +111,10 @@ namespace EADProjectUpdated.Controllers
 
             return RedirectToAction("index", "Home");
         }
-        public JsonResult getStudent()
+        public ActionResult getStudent()
         {
+            if (!Equals(Session["aid"], 1))
+                return RedirectToAction("index", "Home");
             String rn = Request["u"];
             Student st = adminInterface.getStudent(rn);
             return Json(st, JsonRequestBehavior.AllowGet);
@@ -128,11 +138,15 @@ namespace EADProjectUpdated.Controllers
         }
         public ActionResult StudentUpdate1(Student obj)
         {
+            if (!Equals(Session["aid"], 1))
+                return RedirectToAction("index", "Home");
             adminInterface.UpdateStudent(obj);
             return View("StudentUpdate");
         }
         public ActionResult RemoveTeacher(Teacher obj)
         {
+            if (!Equals(Session["aid"], 1))
+                return RedirectToAction("index", "Home");
             bool flag = adminInterface.RemoveTeacher(obj);
             if (flag)
             {
@@ -153,6 +167,8 @@ namespace EADProjectUpdated.Controllers
         }
         public ActionResult TeacherUpdate(Teacher obj)
         {
+            if (!Equals(Session["aid"], 1))
+                return RedirectToAction("index", "Home");
             adminInterface.UpdateTeacher(obj);
             return View("TeacherUpdate");
         }

@@ -42,7 +42,7 @@ namespace EADProjectUpdated.Models
                               where x.Rollnumber.Equals(obj.Rollnumber)
                               select x).First();
                 stobj.Name = obj.Name;
-                stobj.Password = "123";
+                stobj.Password = obj.Password ?? stobj.Password;
                 stobj.MobileNumber = obj.MobileNumber;
                 stobj.MatricPercent = obj.MatricPercent;
                 stobj.InterPercent = obj.InterPercent;
@@ -60,7 +60,7 @@ namespace EADProjectUpdated.Models
             {
             Student obj = (from x in dc.Students
                            where x.Rollnumber.Equals(s)
-                           select x).First();
+                           select x).FirstOrDefault();
 
             return obj;
             
