@@ -82,6 +82,7 @@ namespace EADProjectUpdated.Controllers
             Teacher teacherobj = new Teacher();
             TeacherDAL dp = new TeacherDAL();
             teacherobj.Name = Request["teachername"];
+            teacherobj.Password = Request["teacherpass"];
             bool flag= dp.verify(teacherobj);
             if(flag)
             {

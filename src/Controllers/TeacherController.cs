@@ -23,6 +23,7 @@ namespace EADProjectUpdated.Controllers
         {
             Teacher teacherobj = new Teacher();
             teacherobj.Name = Request["teachername"];
+            teacherobj.Password = Request["teacherpass"];
 
             bool flag = teacherInterface.verify(teacherobj);
             if (flag)

@@ -13,5 +13,6 @@ namespace EADProjectUpdated.Models
         public string EmailID { get; set; }
         public string Designation { get; set; }
         public string Address { get; set; }
+        public string Password { get; set; }
     }
 }

@@ -11,6 +11,7 @@ namespace EADProjectUpdated.Models
             {
                 var boolset = from x in dc.Teachers
                               where x.Name.Equals(obj.Name)
+                              where x.Password.Equals(obj.Password)
                               select x;
                 if (boolset.Count() == 0)
                 {

@@ -12,5 +12,8 @@ namespace EADProjectUpdated.Models
 
         [Required(ErrorMessage = "Enter PhoneNumber of Teacher")]
         public string MobileNumber { get; set; }
+
+        [Required(ErrorMessage = "Enter Password of Teacher")]
+        public string Password { get; set; }
     }
 }
