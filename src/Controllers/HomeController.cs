@@ -38,8 +38,7 @@ namespace EADProjectUpdated.Controllers
             string fullpath = System.IO.Path.Combine(Server.MapPath("~/Images/"), name);
             f.SaveAs(fullpath);
             obj.City= name;
-            bool flag = false;
-            flag = adminInterface.AddStudent(obj);
+            bool flag = adminInterface.AddStudent(obj);
             if (flag)
             {
                 return View("AddSubject");
@@ -55,8 +54,7 @@ namespace EADProjectUpdated.Controllers
         {
             if (ModelState.IsValid)
             {
-                bool flag = false;
-                flag = adminInterface.AddTeacher(obj);
+                bool flag = adminInterface.AddTeacher(obj);
                 if (flag)
                 {
                     return View("AddTeacher");
